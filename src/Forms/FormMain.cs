@@ -68,6 +68,8 @@ namespace pcmp.Forms
             // Settings load before the sub-forms are created, and ChangeProcessPriority reads
             // GeneralSetting, so this order matters.
             InitializeComponent();
+            // DockPanelSuiteは既定のテーマを持たないため、ペインを表示する前に設定する
+            dockPanel1.Theme = new DockTheme();
 
             formLogging = new FormLogging();
 

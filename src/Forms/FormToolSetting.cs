@@ -1,0 +1,10 @@
+// TEMPORARY placeholder: replaced by the real dialog.
+using System.Windows.Forms;
+
+namespace pcmp.Forms
+{
+    public class FormToolSetting : Form
+    {
+
+    }
+}
