@@ -13,7 +13,7 @@ using System.Reflection;
 [assembly: System.Reflection.AssemblyCompanyAttribute("pcmp")]
 [assembly: System.Reflection.AssemblyConfigurationAttribute("Debug")]
 [assembly: System.Reflection.AssemblyFileVersionAttribute("2.0.0.0")]
-[assembly: System.Reflection.AssemblyInformationalVersionAttribute("2.0.0+ddf790f8e831a7e6295a23176a9e4d09de7c1652")]
+[assembly: System.Reflection.AssemblyInformationalVersionAttribute("2.0.0+5a1f8e635195d198931661fcb72a2aff91024fb5")]
 [assembly: System.Reflection.AssemblyProductAttribute("pcmp")]
 [assembly: System.Reflection.AssemblyTitleAttribute("pcmp")]
 [assembly: System.Reflection.AssemblyVersionAttribute("2.0.0.0")]
