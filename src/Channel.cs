@@ -814,7 +814,7 @@ namespace pcmp
 				{
 					if (this.BitRate.Bit < intBitrate) return false;
 				}
-				if (Int32.TryParse(strFilterBitrates[1], out intBitrate))
+				if (strFilterBitrates.Length > 1 && Int32.TryParse(strFilterBitrates[1], out intBitrate))
 				{
 					if (this.BitRate.Bit > intBitrate) return false;
 				}

@@ -325,6 +325,7 @@ namespace pcmp.Forms
             yaTabControl1.Controls.Clear();
             foreach (TabSetting tab in Settings.TabSettings)
             {
+                if (!tab.Enable) continue;
                 YaTabPage page = new YaTabPage();
                 page.Text = tab.Name;
                 page.Tag = tab;
@@ -632,7 +633,8 @@ namespace pcmp.Forms
                 tabFilter = new Regex(tabPage.Tag.ToString(), RegexOptions.IgnoreCase);
             }
                 
-            TabSetting setting = (TabSetting)tabPage.Tag;
+            // 検索タブは放送中の全チャンネルをタブの検索文字列で絞り込む
+            TabSetting setting = (tabFilter != null) ? new TabSetting() : (TabSetting)tabPage.Tag;
                 
             int ch = 0, listener = 0, relay = 0;
             switch (setting.ChannelType)

@@ -559,6 +559,7 @@ namespace pcmp.Forms
             // 
             this.toolStripSearchComboBox.Name = "toolStripSearchComboBox";
             this.toolStripSearchComboBox.Size = new System.Drawing.Size(150, 25);
+            this.toolStripSearchComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.toolStripSearchComboBox_KeyDown);
             // 
             // toolStripButtonSearch
             // 

@@ -805,6 +805,9 @@ namespace pcmp.Forms
             formYpInfo.tabControl.Enabled = true;
             ShowStatusMessage(string.Format("更新完了({0})", DateTime.Now.ToLongTimeString()));
 
+            // 更新で積まれた通知を表示するため、止まっているチェックタイマーを再開する
+            checkMessageQueueTimer.Change(0, 500);
+
             if (Setting.Settings.GeneralSetting.ShowYpBalloon)
             {
                 notifyIcon1.BalloonTipTitle = "YP更新完了";
@@ -953,6 +956,7 @@ namespace pcmp.Forms
                 Setting.Settings.ApplicationSetting.DockBottomPortion = dockPanel1.DockBottomPortion;
                 Setting.Settings.ApplicationSetting.DockRightPortion = dockPanel1.DockRightPortion;
                 Setting.Settings.ApplicationSetting.DockLeftPortion = dockPanel1.DockLeftPortion;
+                Setting.Settings.ApplicationSetting.DockState = formChannelInfo.DockState;
 
                 Setting.Settings.ApplicationSetting.Save();
 
@@ -980,7 +984,7 @@ namespace pcmp.Forms
         /// <param name="state"></param>
         private void CheckMessageQueue(object state)
         {
-            // An empty queue stops the timer. Something must call Change again to restart it.
+            // An empty queue stops the timer. A completed refresh starts it again.
             if (MessageManager.Queue.Count == 0) // キューが空なら、呼ばれないようにする
             {
                 checkMessageQueueTimer.Change(System.Threading.Timeout.Infinite, 500);

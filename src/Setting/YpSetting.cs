@@ -137,13 +137,14 @@ namespace pcmp.Setting
                 status.StatusCode = "none";
                 status.StatusDesc = "none";
             }
+            else
+                IndexTxt = string.Empty;
 
             // Http経由から取得
             if (Source == IndexTextSource.Both |
                 Source == IndexTextSource.Http)
             {
-                // In stream-only mode IndexTxt is never refreshed over HTTP, so an empty stream
-                // result leaves the previous text in place and it is parsed again.
+                // An HTTP-only refresh starts from empty text, so it always fetches.
                 if (string.IsNullOrEmpty(IndexTxt))
                 {
                     Trace.WriteLine(string.Format("HTTPよりindex.txtを取得({0})", YpName));
@@ -397,7 +398,7 @@ namespace pcmp.Setting
         private List<Channel> CheckDifference(List<Channel> newChannels, List<Channel> oldChannels)
         {
             // On the first fetch nothing is marked new and no balloons are shown.
-            if (oldChannels == null)
+            if (oldChannels == null || oldChannels.Count == 0)
             {
                 for (int i = 0; i < newChannels.Count; i++)
                     newChannels[i].Diff = ChannelDiff.None;
