@@ -187,6 +187,7 @@ namespace pcmp.Setting
                         ch.Status = new Status(0, 0);
                         ch.Time = new CastTime(0, 0);
                         ch.Type = "ERR";
+                        ch.State = ChannelState.Broadcasting;
                         ch.YPUrl = this.YpAddr;
                         ch.YPName = this.YpName;
 
