@@ -26,16 +26,29 @@ namespace pcmp.Tests
             general.ShowExitDialog = false;
             general.Save();
             Settings.LoadGeneralSetting();
+            // 前のテストの FormMain が登録したログ出力と更新完了ハンドラを外す
+            System.Diagnostics.Trace.Listeners.Clear();
+            typeof(ChannelRefreshThread).GetField("RefreshChannelsCompleteEvent", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
             return general;
         }
 
-        public static void DoEvents()
+        public static void DoEvents(int count = 20)
         {
-            for (int i = 0; i < 20; i++)
+            for (int i = 0; i < count; i++)
             {
                 Application.DoEvents();
+                // メッセージループが無いので、初回アイドル時の処理をここで起こす
+                Application.RaiseIdle(System.EventArgs.Empty);
                 System.Threading.Thread.Sleep(10);
             }
+        }
+
+        /// <summary>
+        /// 保護されたイベントメソッド(OnKeyDown など)を呼ぶ
+        /// </summary>
+        public static void Raise(object target, string method, object args)
+        {
+            target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(target, new[] { args });
         }
 
         public static T GetField<T>(object target, string name)

@@ -79,6 +79,10 @@ namespace pcmp.Setting
 
                 try {
                     object val = field.GetValue( obj );
+                    // Enums are stored as numbers: Mono's SoapFormatter reads an enum value back
+                    // as the enum's default.
+                    if( val is Enum )
+                        val = Convert.ToInt32( val );
                     // AddValue throws on a name already added, for example a public field hidden
                     // by a derived one, and the later value is then skipped.
                     info.AddValue( field.Name , val );
@@ -139,7 +143,9 @@ namespace pcmp.Setting
                 try {
                     // A name missing from info, or a value that cannot be converted, throws and is
                     // skipped. The field keeps its current value.
-                    object val = info.GetValue( field.Name , field.FieldType );
+                    object val = field.FieldType.IsEnum
+                        ? Enum.ToObject( field.FieldType , info.GetInt32( field.Name ) )
+                        : info.GetValue( field.Name , field.FieldType );
                     field.SetValue( obj , val );
                 } catch( Exception ) { }
             }
