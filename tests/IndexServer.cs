@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
@@ -11,7 +12,7 @@ namespace pcmp.Tests
     /// </summary>
     internal sealed class IndexServer : IDisposable
     {
-        private readonly HttpListener listener = new HttpListener();
+        private readonly TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
         public volatile string Text;
         public readonly int Port;
         public int Requests;
@@ -19,9 +20,8 @@ namespace pcmp.Tests
         public IndexServer(string text)
         {
             Text = text;
-            Port = FreePort();
-            listener.Prefixes.Add(string.Format("http://127.0.0.1:{0}/", Port));
             listener.Start();
+            Port = ((IPEndPoint)listener.LocalEndpoint).Port;
             new Thread(Serve) { IsBackground = true }.Start();
         }
 
@@ -38,23 +38,30 @@ namespace pcmp.Tests
 
         private void Serve()
         {
-            while (listener.IsListening)
+            while (true)
             {
-                HttpListenerContext ctx;
-                try { ctx = listener.GetContext(); } catch { return; }
-                Interlocked.Increment(ref Requests);
-                string text = Text;
-                ctx.Response.StatusCode = text == null ? 404 : 200;
-                byte[] body = Encoding.UTF8.GetBytes(text ?? "not found");
-                ctx.Response.ContentLength64 = body.Length;
-                ctx.Response.OutputStream.Write(body, 0, body.Length);
-                ctx.Response.Close();
+                TcpClient client;
+                try { client = listener.AcceptTcpClient(); } catch { return; }
+                using (client)
+                using (NetworkStream stream = client.GetStream())
+                {
+                    StreamReader reader = new StreamReader(stream, Encoding.ASCII);
+                    while (!string.IsNullOrEmpty(reader.ReadLine())) { }
+                    Interlocked.Increment(ref Requests);
+                    string text = Text;
+                    byte[] body = Encoding.UTF8.GetBytes(text ?? "not found");
+                    byte[] head = Encoding.ASCII.GetBytes(string.Format(
+                        "HTTP/1.0 {0}\r\nContent-Type: text/plain; charset=utf-8\r\nContent-Length: {1}\r\nConnection: close\r\n\r\n",
+                        text == null ? "404 Not Found" : "200 OK", body.Length));
+                    stream.Write(head, 0, head.Length);
+                    stream.Write(body, 0, body.Length);
+                }
             }
         }
 
         public void Dispose()
         {
-            listener.Close();
+            listener.Stop();
         }
     }
 }

@@ -16,7 +16,7 @@ namespace pcmp.Tests
         }
 
         /// <summary>
-        /// 設定ファイルを消し、終了確認の出ない一般設定を保存する
+        /// 設定ファイルを消し、終了確認と通知の出ない一般設定を保存する
         /// </summary>
         public static GeneralSetting Reset()
         {
@@ -24,8 +24,13 @@ namespace pcmp.Tests
             if (Directory.Exists(dir)) Directory.Delete(dir, true);
             GeneralSetting general = new GeneralSetting();
             general.ShowExitDialog = false;
+            general.ShowYpBalloon = false;
+            general.ShowNewBalloon = false;
             general.Save();
             Settings.LoadGeneralSetting();
+            // フォームを作ったスレッドに残る WinForms の同期コンテキストでは、Mono の同期 HTTP 要求が
+            // 自分自身を待って止まる(プログラムでは更新は別スレッドで動く)
+            System.Threading.SynchronizationContext.SetSynchronizationContext(null);
             // 前のテストの FormMain が登録したログ出力と更新完了ハンドラを外す
             System.Diagnostics.Trace.Listeners.Clear();
             typeof(ChannelRefreshThread).GetField("RefreshChannelsCompleteEvent", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);

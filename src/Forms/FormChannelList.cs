@@ -283,8 +283,33 @@ namespace pcmp.Forms
             InitializeTabs();
         }
 
+        /// <summary>右クリックメニューに追加した外部ツールの項目</summary>
+        private List<ToolStripItem> toolMenuItems = new List<ToolStripItem>();
+
+        /// <summary>
+        /// 右クリックメニューの末尾に外部ツールを並べる(前回追加した項目は取り除く)
+        /// </summary>
         private void InitializeToolMenu()
         {
+            foreach (ToolStripItem item in toolMenuItems)
+            {
+                contextMenuStrip1.Items.Remove(item);
+                item.Dispose();
+            }
+            toolMenuItems.Clear();
+
+            ToolSetting[] tools = ToolSetting.Load();
+            if (tools == null || tools.Length == 0) return;
+
+            toolMenuItems.Add(new ToolStripSeparator());
+            foreach (ToolSetting tool in tools)
+            {
+                ToolStripMenuItem item = new ToolStripMenuItem(tool.Name);
+                item.Tag = tool;
+                item.Click += new EventHandler(menu_Click);
+                toolMenuItems.Add(item);
+            }
+            contextMenuStrip1.Items.AddRange(toolMenuItems.ToArray());
         }
 
         private void menu_Click(object sender, EventArgs e)
@@ -812,6 +837,7 @@ namespace pcmp.Forms
             InitialApplySetting();
             listViewChannels.ResumeLayout(false);
 
+            InitializeToolMenu();
             InitializeTabs();
         }
 

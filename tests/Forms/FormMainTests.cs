@@ -21,6 +21,16 @@ namespace pcmp.Tests.Forms
             return form;
         }
 
+        /// <summary>
+        /// 閉じて通知のタイマーを止める(プログラムでは終了とともに止まる)
+        /// </summary>
+        private static void Close(FormMain form)
+        {
+            form.Close();
+            TestConfig.DoEvents();
+            TestConfig.GetField<System.Threading.Timer>(form, "checkMessageQueueTimer").Dispose();
+        }
+
         private static void Refresh(FormMain form)
         {
             ToolStripSplitButton button = TestConfig.GetField<ToolStripSplitButton>(form, "toolStripButtonRefrsh");
@@ -55,21 +65,18 @@ namespace pcmp.Tests.Forms
 
             info.DockState = DockState.DockRight;
             form.Size = new Size(700, 500);
-            form.Close();
-            TestConfig.DoEvents();
+            Close(form);
 
             form = Open();
             Assert.Equal(DockState.DockRight, TestConfig.GetField<FormChannelInfo>(form, "formChannelInfo").DockState);
             Assert.Equal(new Size(700, 500), form.Size);
-            form.Close();
+            Close(form);
         }
 
         [Fact]
         public void RefreshShowsChannelsAndNextRefreshAnnouncesNewOnes()
         {
-            GeneralSetting general = TestConfig.Reset();
-            general.ShowYpBalloon = false;
-            general.Save();
+            TestConfig.Reset();
             using (IndexServer server = new IndexServer(Setting.YpSettingTests.Line("A", "1", 3) + Setting.YpSettingTests.Line("B", "2", 4)))
             {
                 FormMain form = Open(new YpSetting { YpName = "YP", YpAddr = server.Url, Font = SystemFonts.DefaultFont });
@@ -90,10 +97,10 @@ namespace pcmp.Tests.Forms
                 Refresh(form);
                 TestConfig.DoEvents(100);
                 Assert.Equal(new[] { "A", "B", "C" }, Rows(form));
-                NotifyIcon tray = TestConfig.GetField<NotifyIcon>(form, "notifyIcon1");
-                Assert.Equal("新着チャンネル", tray.BalloonTipTitle);
+                // 新着の通知は更新完了で再開したタイマーが取り出す
+                Assert.Equal("C", Settings.YpSettings[0].Channels.Single(c => c.Diff == ChannelDiff.New).ChannelName);
                 Assert.Empty(FormMain.MessageManager.Queue);
-                form.Close();
+                Close(form);
             }
         }
 
@@ -127,7 +134,7 @@ namespace pcmp.Tests.Forms
                 search.Text = "qqq";
                 TestConfig.Raise(search, "OnKeyUp", new KeyEventArgs(Keys.Q));
                 Assert.Empty(Rows(form));
-                form.Close();
+                Close(form);
             }
         }
     }

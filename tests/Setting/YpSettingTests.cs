@@ -22,13 +22,23 @@ namespace pcmp.Tests.Setting
             return new YpSetting { YpName = "YP", YpAddr = url, Source = IndexTextSource.Http };
         }
 
+        /// <summary>
+        /// プログラムと同じく更新スレッドで取得する
+        /// </summary>
+        internal static void Fetch(YpSetting yp)
+        {
+            System.Threading.Thread thread = new System.Threading.Thread(yp.GetIndexText);
+            thread.Start();
+            thread.Join();
+        }
+
         [Fact]
         public void GetIndexTextParsesEveryField()
         {
             using (IndexServer server = new IndexServer(Line("東京", "AAAA") + "broken<>line\n"))
             {
                 YpSetting yp = NewYp(server.Url);
-                yp.GetIndexText();
+                Fetch(yp);
 
                 Channel ch = yp.Channels.Single();
                 Assert.Equal(1, ch.No);
@@ -51,7 +61,7 @@ namespace pcmp.Tests.Setting
             using (IndexServer server = new IndexServer(null))
             {
                 YpSetting yp = NewYp(server.Url);
-                yp.GetIndexText();
+                Fetch(yp);
                 Assert.True(yp.GetError);
                 Assert.Equal("[404NotFound]Not Found", yp.Channels.Single(c => c.ChannelName == "PCMP2 Error").Desc);
                 Assert.True(yp.Channels[0].MatchFilter(new TabSetting()));
@@ -59,7 +69,7 @@ namespace pcmp.Tests.Setting
 
             YpSetting closed = NewYp("http://127.0.0.1:" + IndexServer.FreePort() + "/");
             Settings.GeneralSetting.DoNotShowErrorChannel = true;
-            closed.GetIndexText();
+            Fetch(closed);
             Assert.True(closed.GetError);
             Assert.Equal("none", closed.LastHttpStatus.StatusCode);
             Assert.Empty(closed.Channels);
@@ -71,12 +81,12 @@ namespace pcmp.Tests.Setting
             using (IndexServer server = new IndexServer(Line("A", "1") + Line("B", "2") + Line("C", "3")))
             {
                 YpSetting yp = NewYp(server.Url);
-                yp.GetIndexText();
+                Fetch(yp);
                 Assert.All(yp.Channels, c => Assert.Equal(ChannelDiff.None, c.Diff));
                 Assert.Empty(FormMain.MessageManager.Queue);
 
                 server.Text = Line("B", "2") + Line("A", "1") + Line("D", "4");
-                yp.GetIndexText();
+                Fetch(yp);
 
                 Assert.Equal(ChannelDiff.Up, yp.Channels.Single(c => c.ID == "2").Diff);
                 Assert.Equal(ChannelDiff.Down, yp.Channels.Single(c => c.ID == "1").Diff);
@@ -97,7 +107,10 @@ namespace pcmp.Tests.Setting
             {
                 YpSetting on = NewYp(server.Url);
                 YpSetting off = new YpSetting { YpName = "OFF", YpAddr = server.Url, EnableYP = false };
-                string msg = new ThreadGetIndexText().GetIndexTextResult(new[] { on, off });
+                string msg = null;
+                System.Threading.Thread thread = new System.Threading.Thread(() => msg = new ThreadGetIndexText().GetIndexTextResult(new[] { on, off }));
+                thread.Start();
+                thread.Join();
 
                 Assert.Equal("YP : 1ch\r\n", msg);
                 Assert.Empty(off.Channels);
