@@ -31,8 +31,9 @@ namespace pcmp.Setting {
 
 		public int WindowPosX;
 		public int WindowPosY;
-		public int WindowHeight;
-		public int WindowWidth;
+		// 保存前に読まれても0×0のウィンドウにならないよう、フォームの既定の大きさ
+		public int WindowHeight = 433;
+		public int WindowWidth = 594;
 		public FormWindowState WindowState;
 		/// <summary>
 		/// Used when no saved layout supplies a dock state, so the panel starts docked at the
