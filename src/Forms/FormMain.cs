@@ -52,8 +52,8 @@ namespace pcmp.Forms
         private FormShowFavorite formShowFav;
 
         /// <summary>
-        /// Thread-pool timer, so CheckMessageQueue runs off the UI thread. It is created stopped
-        /// and started in FormMain_Load.
+        /// Thread-pool timer; it hands CheckMessageQueue to the UI thread, which owns the tray
+        /// icon's balloon. It is created stopped and started in FormMain_Load.
         /// </summary>
         System.Threading.Timer checkMessageQueueTimer = null;
 
@@ -90,7 +90,10 @@ namespace pcmp.Forms
             formShowFav = new FormShowFavorite(formChannelList);
 
             // メッセージキューのチェクタイマー
-            checkMessageQueueTimer = new System.Threading.Timer(CheckMessageQueue);
+            checkMessageQueueTimer = new System.Threading.Timer(delegate(object state)
+            {
+                if (IsHandleCreated) BeginInvoke(new System.Threading.TimerCallback(CheckMessageQueue), state);
+            });
 
             //アイドル時のイベント
             Application.Idle += new EventHandler(Application_Idle);
