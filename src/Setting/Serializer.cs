@@ -79,10 +79,12 @@ namespace pcmp.Setting
 
                 try {
                     object val = field.GetValue( obj );
-                    // Enums are stored as numbers: Mono's SoapFormatter reads an enum value back
-                    // as the enum's default.
+                    // Enums are stored as numbers and fonts as text: Mono's SoapFormatter reads an
+                    // enum value, also a font's unit and style, back as the enum's default.
                     if( val is Enum )
                         val = Convert.ToInt32( val );
+                    else if( val is System.Drawing.Font )
+                        val = new System.Drawing.FontConverter().ConvertToInvariantString( val );
                     // AddValue throws on a name already added, for example a public field hidden
                     // by a derived one, and the later value is then skipped.
                     info.AddValue( field.Name , val );
@@ -143,9 +145,13 @@ namespace pcmp.Setting
                 try {
                     // A name missing from info, or a value that cannot be converted, throws and is
                     // skipped. The field keeps its current value.
-                    object val = field.FieldType.IsEnum
-                        ? Enum.ToObject( field.FieldType , info.GetInt32( field.Name ) )
-                        : info.GetValue( field.Name , field.FieldType );
+                    object val;
+                    if( field.FieldType.IsEnum )
+                        val = Enum.ToObject( field.FieldType , info.GetInt32( field.Name ) );
+                    else if( field.FieldType == typeof( System.Drawing.Font ) )
+                        val = new System.Drawing.FontConverter().ConvertFromInvariantString( info.GetString( field.Name ) );
+                    else
+                        val = info.GetValue( field.Name , field.FieldType );
                     field.SetValue( obj , val );
                 } catch( Exception ) { }
             }

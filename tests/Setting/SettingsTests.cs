@@ -16,11 +16,16 @@ namespace pcmp.Tests.Setting
             general.ListViewBack = Color.Red;
             general.ProcessPriority = 4;
             general.Save();
+            YpSetting.Save(new[] { new YpSetting { YpName = "YP", Font = new Font("DejaVu Sans", 12F, FontStyle.Bold), ContactFontStyle = FontStyle.Italic } });
             TabSetting.Save(new[] { new TabSetting { Name = "音楽", Bitrate = "128-", TargetYpList = new[] { new TargetYPSetting("YP", false) } } });
 
             Settings.LoadGeneralSetting();
             Settings.LoadTabSetting();
+            Settings.LoadYpSetting();
 
+            Assert.Equal(12F, Settings.YpSettings[0].Font.SizeInPoints);
+            Assert.Equal(FontStyle.Bold, Settings.YpSettings[0].Font.Style);
+            Assert.Equal(FontStyle.Italic, Settings.YpSettings[0].ContactFontStyle);
             Assert.Equal("127.0.0.1:7145", Settings.GeneralSetting.NetworkSetting.HostAddr);
             Assert.Equal(Color.Red.ToArgb(), Settings.GeneralSetting.ListViewBack.ToArgb());
             Assert.Equal(4, Settings.GeneralSetting.ProcessPriority);
