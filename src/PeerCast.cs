@@ -17,13 +17,17 @@ namespace pcmp
         {
             System.Diagnostics.Process peercast = new System.Diagnostics.Process();
             peercast.StartInfo.FileName = Settings.GeneralSetting.PeerCastPath;
-            peercast.StartInfo.WorkingDirectory
-                = Path.GetDirectoryName(Settings.GeneralSetting.PeerCastPath);
             if (Settings.GeneralSetting.UseMultiOption)
                 peercast.StartInfo.Arguments = "-multi";
             // Start failures are swallowed, so callers get no signal. Dispose only frees the
             // handle and leaves the started program running.
-            try { peercast.Start(); }
+            try
+            {
+                // An empty path makes GetDirectoryName throw ArgumentException
+                peercast.StartInfo.WorkingDirectory
+                    = Path.GetDirectoryName(Settings.GeneralSetting.PeerCastPath);
+                peercast.Start();
+            }
             catch (System.IO.FileNotFoundException)
             {
                 //見つからない場合は何もしない

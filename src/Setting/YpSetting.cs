@@ -525,8 +525,10 @@ namespace pcmp.Setting
             }
 
             // PCRawLastUpdateが見れたら、検索射程に収める
+            // The update time has whole seconds only, so data from the same second as the HTTP
+            // access counts as new.
             if (PCRawLastUpdate > 0 &&
-                (new DateTime(1970, 1, 1, 0, 0, 0).AddSeconds(PCRawLastUpdate) - LastHttpAccess.ToUniversalTime()).TotalSeconds > 0)
+                (new DateTime(1970, 1, 1, 0, 0, 0).AddSeconds(PCRawLastUpdate) - LastHttpAccess.ToUniversalTime()).TotalSeconds > -1)
             {
                 Trace.WriteLine(string.Format("PCRawストリームよりindex.txtを取得({0})", YpName));
 
