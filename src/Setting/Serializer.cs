@@ -148,8 +148,12 @@ namespace pcmp.Setting
                     object val;
                     if( field.FieldType.IsEnum )
                         val = Enum.ToObject( field.FieldType , info.GetInt32( field.Name ) );
-                    else if( field.FieldType == typeof( System.Drawing.Font ) )
-                        val = new System.Drawing.FontConverter().ConvertFromInvariantString( info.GetString( field.Name ) );
+                    else if( field.FieldType == typeof( System.Drawing.Font ) ) {
+                        // Files written before fonts were stored as text hold the font itself.
+                        val = info.GetValue( field.Name , typeof( object ) );
+                        if( val is string )
+                            val = new System.Drawing.FontConverter().ConvertFromInvariantString( (string)val );
+                    }
                     else
                         val = info.GetValue( field.Name , field.FieldType );
                     field.SetValue( obj , val );
