@@ -42,19 +42,26 @@ namespace pcmp.Tests
             {
                 TcpClient client;
                 try { client = listener.AcceptTcpClient(); } catch { return; }
-                using (client)
-                using (NetworkStream stream = client.GetStream())
+                try
                 {
-                    StreamReader reader = new StreamReader(stream, Encoding.ASCII);
-                    while (!string.IsNullOrEmpty(reader.ReadLine())) { }
-                    Interlocked.Increment(ref Requests);
-                    string text = Text;
-                    byte[] body = Encoding.UTF8.GetBytes(text ?? "not found");
-                    byte[] head = Encoding.ASCII.GetBytes(string.Format(
-                        "HTTP/1.0 {0}\r\nContent-Type: text/plain; charset=utf-8\r\nContent-Length: {1}\r\nConnection: close\r\n\r\n",
-                        text == null ? "404 Not Found" : "200 OK", body.Length));
-                    stream.Write(head, 0, head.Length);
-                    stream.Write(body, 0, body.Length);
+                    using (client)
+                    using (NetworkStream stream = client.GetStream())
+                    {
+                        StreamReader reader = new StreamReader(stream, Encoding.ASCII);
+                        while (!string.IsNullOrEmpty(reader.ReadLine())) { }
+                        Interlocked.Increment(ref Requests);
+                        string text = Text;
+                        byte[] body = Encoding.UTF8.GetBytes(text ?? "not found");
+                        byte[] head = Encoding.ASCII.GetBytes(string.Format(
+                            "HTTP/1.0 {0}\r\nContent-Type: text/plain; charset=utf-8\r\nContent-Length: {1}\r\nConnection: close\r\n\r\n",
+                            text == null ? "404 Not Found" : "200 OK", body.Length));
+                        stream.Write(head, 0, head.Length);
+                        stream.Write(body, 0, body.Length);
+                    }
+                }
+                catch (IOException)
+                {
+                    // 相手が先に切断した
                 }
             }
         }

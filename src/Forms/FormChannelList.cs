@@ -45,6 +45,7 @@ namespace pcmp.Forms
         public event EventHandler OnListViewSelectedIndexChanged;
         public event ChangeListnerRelayStatEventHandler OnChangeLisRelStat;
         public event NavigateUrlEventHandler OnNavigateUrl;
+        public event EventHandler OnScriptToolClick;
 
         protected override void Dispose(bool disposing)
         {
@@ -315,6 +316,11 @@ namespace pcmp.Forms
         private void menu_Click(object sender, EventArgs e)
         {
             ToolSetting setting = (ToolSetting)((ToolStripMenuItem)sender).Tag;
+            if (setting.Type == ToolType.script)
+            {
+                if (OnScriptToolClick != null) OnScriptToolClick(sender, e);
+                return;
+            }
 
             Channel channel = listViewChannels.SelectedItems[0].Tag as Channel;
             string argument = setting.Argument;
@@ -877,12 +883,12 @@ namespace pcmp.Forms
                 try
                 {
                     Process.Start(Common.CreatePeercastUrl(url));
-                    return;
                 }
                 catch
                 {
                     MessageBox.Show("プレイヤーが起動できませんでした。\r\npeercast://リンクが有効でない可能性があります。", "エラー", MessageBoxButtons.OK);
                 }
+                return;
             }
 
             argument = argument.Replace("<channelname />", QuoteArgument(channel.ChannelName));
@@ -919,18 +925,16 @@ namespace pcmp.Forms
             if (reqState == null) return;
 
             HttpWebRequest req = reqState.request;
-            using (HttpWebResponse response = (HttpWebResponse)req.EndGetResponse(ar))
+            try
             {
-                try
+                using (HttpWebResponse response = (HttpWebResponse)req.EndGetResponse(ar))
+                using (StreamReader sr = new StreamReader(response.GetResponseStream(), System.Text.Encoding.GetEncoding(932)))
                 {
-                    using (StreamReader sr = new StreamReader(response.GetResponseStream(), System.Text.Encoding.GetEncoding(932)))
-                    {
-                        namaji = sr.ReadLine();
-                    }
+                    namaji = sr.ReadLine();
                 }
-                catch
-                {
-                }
+            }
+            catch
+            {
             }
             string argument = reqState.argument.Replace("<stream_audio />", QuoteArgument(namaji));
             Common.StartProcess(reqState.path, argument);
@@ -1012,7 +1016,7 @@ namespace pcmp.Forms
             OpenUrl(channel.ContactUrl);
         }
 
-        private void OpenUrl(string url)
+        internal void OpenUrl(string url)
         {
             if (Settings.GeneralSetting.UseBrowser2ch)
             {

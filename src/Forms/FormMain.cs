@@ -103,6 +103,7 @@ namespace pcmp.Forms
             formChannelList.OnListViewSelectedIndexChanged += new EventHandler(formChannelList_OnListViewSelectedIndexChanged);
             formChannelList.OnChangeLisRelStat += new ChangeListnerRelayStatEventHandler(formChannelList_OnChangeLisRelStat);
             formChannelList.OnNavigateUrl += new NavigateUrlEventHandler(formChannelList_OnNavigateUrl);
+            formChannelList.OnScriptToolClick += new EventHandler(ExternalToolMenuItem_Click);
 
             formChannelInfo.OnNewWindow += new EventHandler<ThrowUrlEventArgs>(formChannelInfo_OnNewWindow);
             formChannelInfo.OnPlayChannel += new EventHandler<ThrowUrlEventArgs>(formChannelInfo_OnPlayChannel);
@@ -120,7 +121,7 @@ namespace pcmp.Forms
 
         void formChannelInfo_OnNewWindow(object sender, ThrowUrlEventArgs e)
         {
-            ShowBrowser(e.Url);
+            formChannelList.OpenUrl(e.Url);
         }
 
         private void ShowBrowser(string url)
