@@ -50,11 +50,14 @@ namespace pcmp
         {
             System.Diagnostics.Process peercast = new System.Diagnostics.Process();
             peercast.StartInfo.FileName = path;
-            peercast.StartInfo.WorkingDirectory = Path.GetDirectoryName(path);
             // Stopping works by launching the program a second time with its kill option, not by
             // ending the running process from here.
             peercast.StartInfo.Arguments = "-kill";
-            try { peercast.Start(); }
+            try
+            {
+                peercast.StartInfo.WorkingDirectory = Path.GetDirectoryName(path);
+                peercast.Start();
+            }
             catch (ArgumentException)
             {
                 //パスを指定していない場合

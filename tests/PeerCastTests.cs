@@ -30,6 +30,8 @@ namespace pcmp.Tests
         public void StartPeerCastRunsTheRelayAndKillPeerCastStopsIt()
         {
             TestConfig.Reset();
+            // パスが空なら何もしない
+            PeerCast.KillPeerCast(Settings.GeneralSetting.PeerCastPath);
             Settings.GeneralSetting.PeerCastPath = Path.Combine(Application.StartupPath, "peercast");
             int port = IndexServer.FreePort();
             Environment.SetEnvironmentVariable("PEERCAST_PORT", port.ToString());

@@ -315,6 +315,7 @@ namespace pcmp.Forms
 
         private void menu_Click(object sender, EventArgs e)
         {
+            if (listViewChannels.SelectedItems.Count == 0) return;
             ToolSetting setting = (ToolSetting)((ToolStripMenuItem)sender).Tag;
             if (setting.Type == ToolType.script)
             {
@@ -1016,7 +1017,7 @@ namespace pcmp.Forms
             OpenUrl(channel.ContactUrl);
         }
 
-        internal void OpenUrl(string url)
+        private void OpenUrl(string url)
         {
             if (Settings.GeneralSetting.UseBrowser2ch)
             {

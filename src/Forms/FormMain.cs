@@ -121,7 +121,7 @@ namespace pcmp.Forms
 
         void formChannelInfo_OnNewWindow(object sender, ThrowUrlEventArgs e)
         {
-            formChannelList.OpenUrl(e.Url);
+            ShowBrowser(e.Url);
         }
 
         private void ShowBrowser(string url)
@@ -785,8 +785,13 @@ namespace pcmp.Forms
             {
                 ShowStatusMessage("更新開始");
             }
-            // The array may be empty when every YP is inside the HTTP window and has no index
-            // stream.
+            // 更新するYPがない場合は完了イベントが来ないので、ここで戻す
+            if (ypsl.Count == 0)
+            {
+                toolStripButtonRefrsh.Enabled = true;
+                menuItemYP.Enabled = true;
+                return;
+            }
             ChannelRefreshThread.StartRefreshChannels(ypsl.ToArray());
         }
 
@@ -1027,8 +1032,7 @@ namespace pcmp.Forms
 
                         notifyIcon1.BalloonTipTitle = msg.Title;
                         notifyIcon1.ShowBalloonTip(5000);
-                        // Tag is cleared, so clicking this balloon plays no channel.
-                        notifyIcon1.Tag = null;
+                        notifyIcon1.Tag = msg.Channel;
                         _balloonShowing = true;
                     }
                 }
@@ -1515,6 +1519,7 @@ namespace pcmp.Forms
         private void toolStripButtonClearSearch_Click(object sender, EventArgs e)
         {
             toolStripSearchComboBox.Text = string.Empty;
+            formChannelList.ShowSearchChannels(new Regex(string.Empty));
         }
 
     }

@@ -346,13 +346,13 @@ namespace pcmp.Forms
 		}
 
 		/// <summary>
-		/// Copies Settings.TabSettings into a new list, so adding or removing tabs does not change
-		/// the array held by Settings.
+		/// Copies Settings.TabSettings and each of its tabs into a new list, so edits reach Settings
+		/// only through OK.
 		/// </summary>
 		private void FormFilterTabSetting_Load(object sender, EventArgs e)
 		{
 			if (Settings.TabSettings != null)
-				fsList = new List<TabSetting>(Settings.TabSettings);
+				fsList = new List<TabSetting>(Array.ConvertAll(Settings.TabSettings, t => (TabSetting)t.Clone()));
 			else
 				fsList = new List<TabSetting>();
 			Listup();

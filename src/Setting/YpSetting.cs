@@ -298,6 +298,10 @@ namespace pcmp.Setting
                 // StreamUrl
                 ch.StreamUrl = "http://" + Settings.GeneralSetting.NetworkSetting.HostAddr + "/pls/" + values[1] + "?tip=" + values[2];
 
+                // DirectStreamUrl
+                if (values[18] == "1")
+                    ch.DirectStreamUrl = "http://" + values[2] + "/pls/" + values[1];
+
                 // ContractUrl
                 ch.ContactUrl = values[3];
 

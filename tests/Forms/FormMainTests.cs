@@ -91,6 +91,11 @@ namespace pcmp.Tests.Forms
                 ((ToolStripMenuItem)ypMenu.DropDownItems[0]).PerformClick();
                 Assert.Equal(Color.Red, TestConfig.GetField<ToolStripStatusLabel>(form, "toolStripStatusLabel1").ForeColor);
                 Assert.Equal(requests, server.Requests);
+                // すべてのYPが60秒以内なら何も取得せず、更新はまた押せる
+                Refresh(form);
+                Assert.True(TestConfig.GetField<ToolStripMenuItem>(form, "menuItemYP").Enabled);
+                Assert.Equal(new[] { "A", "B" }, Rows(form));
+                Assert.Equal(requests, server.Requests);
 
                 server.Text += Setting.YpSettingTests.Line("C", "3");
                 Settings.YpSettings[0].LastHttpAccess = new DateTime(0);
@@ -134,6 +139,8 @@ namespace pcmp.Tests.Forms
                 search.Text = "qqq";
                 TestConfig.Raise(search, "OnKeyUp", new KeyEventArgs(Keys.Q));
                 Assert.Empty(Rows(form));
+                TestConfig.GetField<ToolStripButton>(form, "toolStripButtonClearSearch").PerformClick();
+                Assert.Equal(new[] { "A" }, Rows(form));
                 Close(form);
             }
         }

@@ -8,7 +8,7 @@ namespace pcmp.Tests.Setting
     public class YpSettingTests
     {
         // 0 name, 1 ID, 2 tip, 3 contact, 4 genre, 5 desc, 6 listeners, 7 relays, 8 bitrate, 9 type,
-        // 10-13 playing, 14 chat key, 15 time, 16 alt, 17 comment, 18
+        // 10-13 playing, 14 chat key, 15 time, 16 alt, 17 comment, 18 direct
         internal static string Line(string name, string id, int listeners = 1)
         {
             return string.Join("<>", new[] { name, id, "127.0.0.1:7144", "http://example.com/" + id, "ゲーム", "説明 &amp; 実況",
@@ -35,23 +35,25 @@ namespace pcmp.Tests.Setting
         [Fact]
         public void GetIndexTextParsesEveryField()
         {
-            using (IndexServer server = new IndexServer(Line("東京", "AAAA") + "broken<>line\n"))
+            using (IndexServer server = new IndexServer(Line("東京", "AAAA") + "broken<>line\n" + Line("直接", "BBBB").Replace("<>0\n", "<>1\n")))
             {
                 YpSetting yp = NewYp(server.Url);
                 Fetch(yp);
 
-                Channel ch = yp.Channels.Single();
+                Channel ch = yp.Channels[0];
                 Assert.Equal(1, ch.No);
                 Assert.Equal("東京", ch.ChannelName);
                 Assert.Equal("[ゲーム - 説明 & 実況]", ch.Desc);
                 Assert.Equal("Playing:曲 - アルバム", ch.Playing);
                 Assert.Equal("http://localhost:7144/pls/AAAA?tip=127.0.0.1:7144", ch.StreamUrl);
+                Assert.Equal("", ch.DirectStreamUrl);
+                Assert.Equal("http://127.0.0.1:7144/pls/BBBB", yp.Channels[1].DirectStreamUrl);
                 Assert.Equal("1/2", ch.Status.ToString());
                 Assert.Equal(500, ch.BitRate.Bit);
                 Assert.Equal("1:05", ch.Time.ToString());
                 Assert.Equal(server.Url + "chat.php?cn=key", ch.ChatUrl);
                 Assert.Equal("200", yp.LastHttpStatus.StatusCode);
-                Assert.Equal(2, yp.ChannelCount);
+                Assert.Equal(3, yp.ChannelCount);
             }
         }
 
