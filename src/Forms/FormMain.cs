@@ -824,6 +824,8 @@ namespace pcmp.Forms
                 // characters long.
                 notifyIcon1.BalloonTipText = msg.Remove(msg.Length - 2);
                 notifyIcon1.ShowBalloonTip(5000);
+                // この吹き出しをクリックしてもチャンネルは再生しない
+                notifyIcon1.Tag = null;
                 _balloonShowing = true;
             }
 
