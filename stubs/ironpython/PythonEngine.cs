@@ -11,7 +11,6 @@
 
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.IO;
 using System.Reflection;
 using System.Runtime.CompilerServices;
@@ -65,25 +64,9 @@ namespace IronPython.Hosting
             {
                 return null;
             }
-            if (string.IsNullOrEmpty(name) || s_libDir == null) return null;
+            if (string.IsNullOrEmpty(name)) return null;
 
             if (name == "IronPython" && s_ironPython != null) return s_ironPython;
-
-            // Something already loaded from our folder answers for its name.
-            foreach (Assembly a in AppDomain.CurrentDomain.GetAssemblies())
-            {
-                if (a.IsDynamic) continue;
-                string loc;
-                try { loc = a.Location; }
-                catch (Exception) { continue; }
-                if (string.IsNullOrEmpty(loc)) continue;
-                if (!string.Equals(a.GetName().Name, name, StringComparison.OrdinalIgnoreCase)) continue;
-                if (string.Equals(Path.GetDirectoryName(Path.GetFullPath(loc)),
-                                  Path.GetFullPath(s_libDir), StringComparison.OrdinalIgnoreCase))
-                {
-                    return a;
-                }
-            }
 
             string file = Path.Combine(s_libDir, name + ".dll");
             if (File.Exists(file))
@@ -101,7 +84,6 @@ namespace IronPython.Hosting
         }
 
         private readonly Dictionary<string, object> _globals = new Dictionary<string, object>();
-        private readonly object _lock = new object();
         private object _impl; // Backend, kept as object so no IronPython type shows in this class
 
         public PythonEngine()
@@ -119,32 +101,12 @@ namespace IronPython.Hosting
 
         /// <summary>
         /// Runs the Python file at <paramref name="path"/> with <see cref="Globals"/> as its module
-        /// globals. Script errors are traced with their Python traceback and then thrown on.
+        /// globals. Script errors are thrown on to the host.
         /// </summary>
         public void ExecuteFile(string path)
         {
-            if (path == null) throw new ArgumentNullException("path");
-            if (s_ironPython == null)
-            {
-                throw new FileNotFoundException(
-                    "IronPython 3.4.2 was not found beside the stand-in",
-                    Path.Combine(s_libDir ?? "", "IronPython.dll"));
-            }
-            Run(path);
-        }
-
-        // Kept apart from ExecuteFile (and the static constructor) so that the JIT resolves the
-        // IronPython types only after the static constructor has loaded the real assembly.
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        private void Run(string path)
-        {
-            Backend backend;
-            lock (_lock)
-            {
-                if (_impl == null) _impl = new Backend(_globals);
-                backend = (Backend)_impl;
-            }
-            backend.ExecuteFile(path);
+            if (_impl == null) _impl = new Backend(_globals);
+            ((Backend)_impl).ExecuteFile(path);
         }
 
         /// <summary>Everything that touches IronPython 3.4.2 and the DLR.</summary>
@@ -152,7 +114,6 @@ namespace IronPython.Hosting
         {
             private readonly Microsoft.Scripting.Hosting.ScriptEngine _engine;
             private readonly Microsoft.Scripting.Hosting.ScriptScope _scope;
-            private readonly object _pathLock = new object();
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             public Backend(IDictionary<string, object> globals)
@@ -168,46 +129,7 @@ namespace IronPython.Hosting
             [MethodImpl(MethodImplOptions.NoInlining)]
             public void ExecuteFile(string path)
             {
-                string full = Path.GetFullPath(path);
-                AddSearchPath(Path.GetDirectoryName(full));
-
-                var source = _engine.CreateScriptSourceFromFile(full);
-                try
-                {
-                    source.Execute(_scope);
-                }
-                catch (Exception ex)
-                {
-                    // The host only traces the reflection wrapper's message; leave the useful
-                    // Python traceback in the trace as well.
-                    try
-                    {
-                        var ops = _engine.GetService<Microsoft.Scripting.Hosting.ExceptionOperations>();
-                        Trace.WriteLine(ops.FormatException(ex));
-                    }
-                    catch (Exception)
-                    {
-                        Trace.WriteLine(ex.ToString());
-                    }
-                    throw;
-                }
-            }
-
-            /// <summary>Lets a script import modules that sit beside it.</summary>
-            private void AddSearchPath(string dir)
-            {
-                if (string.IsNullOrEmpty(dir)) return;
-                lock (_pathLock)
-                {
-                    ICollection<string> paths = _engine.GetSearchPaths();
-                    foreach (string p in paths)
-                    {
-                        if (string.Equals(p, dir, StringComparison.OrdinalIgnoreCase)) return;
-                    }
-                    var list = new List<string>(paths);
-                    list.Add(dir);
-                    _engine.SetSearchPaths(list);
-                }
+                _engine.CreateScriptSourceFromFile(Path.GetFullPath(path)).Execute(_scope);
             }
         }
     }

@@ -29,7 +29,7 @@ using System.Text.RegularExpressions;
 
 namespace KaoriYa.Migemo
 {
-    public class Migemo : IDisposable
+    public class Migemo
     {
         const string LibName = "migemo";
 
@@ -109,29 +109,6 @@ namespace KaoriYa.Migemo
             }
             catch (DllNotFoundException) { handle = IntPtr.Zero; }
             catch (EntryPointNotFoundException) { handle = IntPtr.Zero; }
-        }
-
-        ~Migemo()
-        {
-            Close();
-        }
-
-        public void Dispose()
-        {
-            Close();
-            GC.SuppressFinalize(this);
-        }
-
-        void Close()
-        {
-            lock (sync)
-            {
-                if (handle != IntPtr.Zero)
-                {
-                    migemo_close(handle);
-                    handle = IntPtr.Zero;
-                }
-            }
         }
 
         /// <summary>Whether the dictionary was loaded.</summary>

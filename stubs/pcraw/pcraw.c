@@ -23,7 +23,6 @@
 
 #define EXPORT __attribute__((visibility("default")))
 
-#define PCRAW_VERSION   0x00010000u
 #define POLL_SECONDS    3
 #define IO_TIMEOUT_MS   10000           /* per connect / per read */
 #define SLICE_MS        100             /* stop flag is checked this often */
@@ -382,11 +381,4 @@ EXPORT void PCRawDataUnlock(void *handle)
     pcraw *p = handle;
     if (p)
         pthread_mutex_unlock(&p->data_lock);
-}
-
-EXPORT int PCRawCheckVersion(uint32_t *lpVersion, uint32_t dwAssumedVersion)
-{
-    if (lpVersion)
-        *lpVersion = PCRAW_VERSION;
-    return PCRAW_VERSION >= dwAssumedVersion ? 1 : 0;
 }

@@ -6,7 +6,7 @@
  *                       SIGTERM/SIGINT removes the pid file and exits.
  *   peercast -kill      SIGTERM the pid in peercast.pid and exit 0.
  *
- * Pages served (GET/HEAD):
+ * Pages served (GET):
  *   /html/ja/{index,relays,broadcast,connections,viewlog,settings}.html
  *   /pls/<ID>     playlist whose first line is http://<host>/stream/<ID>
  *   /stream/<ID>  the file stream/<ID> beside the binary, else 404
@@ -97,25 +97,24 @@ static void send_all(int fd, const char *buf, size_t n)
     }
 }
 
-static void respond(int fd, int head_only, int code, const char *type,
+static void respond(int fd, int code, const char *type,
                     const char *body, size_t len)
 {
-    const char *reason = code == 200 ? "OK" : code == 404 ? "Not Found"
-                       : code == 405 ? "Method Not Allowed" : "Bad Request";
+    const char *reason = code == 200 ? "OK" : "Not Found";
     char hdr[512];
     int n = snprintf(hdr, sizeof hdr,
                      "HTTP/1.0 %d %s\r\nServer: PeerCast-stub/1.0\r\n"
                      "Content-Type: %s\r\nContent-Length: %zu\r\n"
                      "Connection: close\r\n\r\n", code, reason, type, len);
     send_all(fd, hdr, (size_t)n);
-    if (!head_only && body && len)
+    if (body && len)
         send_all(fd, body, len);
 }
 
-static void not_found(int fd, int head_only)
+static void not_found(int fd)
 {
     static const char msg[] = "404 Not Found\r\n";
-    respond(fd, head_only, 404, "text/plain", msg, sizeof msg - 1);
+    respond(fd, 404, "text/plain", msg, sizeof msg - 1);
 }
 
 static int valid_id(const char *id)
@@ -139,15 +138,8 @@ static void handle(int fd)
         return;
 
     char method[16], target[4096];
-    if (sscanf(req, "%15s %4095s", method, target) != 2) {
-        respond(fd, 0, 400, "text/plain", "400 Bad Request\r\n", 17);
+    if (sscanf(req, "%15s %4095s", method, target) != 2)
         return;
-    }
-    int head_only = !strcmp(method, "HEAD");
-    if (!head_only && strcmp(method, "GET") != 0) {
-        respond(fd, 0, 405, "text/plain", "405 Method Not Allowed\r\n", 24);
-        return;
-    }
     char *q = strchr(target, '?');
     if (q) *q = 0;
 
@@ -180,7 +172,7 @@ static void handle(int fd)
                     "<html><head><title>PeerCast %s</title></head>"
                     "<body><h1>PeerCast %s</h1></body></html>\r\n",
                     pages[i], pages[i]);
-                respond(fd, head_only, 200, "text/html", body, (size_t)n);
+                respond(fd, 200, "text/html", body, (size_t)n);
                 return;
             }
         }
@@ -188,7 +180,7 @@ static void handle(int fd)
         char body[4096 + 512];
         int n = snprintf(body, sizeof body, "http://%s/stream/%s\r\n",
                          host, target + 5);
-        respond(fd, head_only, 200, "audio/x-mpegurl", body, (size_t)n);
+        respond(fd, 200, "audio/x-mpegurl", body, (size_t)n);
         return;
     } else if (!strncmp(target, "/stream/", 8) && valid_id(target + 8)) {
         char path[PATH_MAX + 4200];
@@ -200,7 +192,7 @@ static void handle(int fd)
             size_t n = body ? fread(body, 1, (size_t)st.st_size, f) : 0;
             fclose(f);
             if (body) {
-                respond(fd, head_only, 200, "application/octet-stream", body, n);
+                respond(fd, 200, "application/octet-stream", body, n);
                 free(body);
                 return;
             }
@@ -208,7 +200,7 @@ static void handle(int fd)
             fclose(f);
         }
     }
-    not_found(fd, head_only);
+    not_found(fd);
 }
 
 static void *conn_thread(void *arg)

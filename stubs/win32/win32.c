@@ -27,8 +27,7 @@ EXPORT int GetWindowThreadProcessId(void *hWnd, unsigned int *lpdwProcessId)
     return 0;
 }
 
-/* Writes an empty string; works for both the wide and the ANSI form,
- * since a zero first element is a terminator either way. */
+/* Writes an empty (wide) string. */
 EXPORT int GetClassName(void *hWnd, unsigned short *buf, int max)
 {
     (void)hWnd;
@@ -39,14 +38,6 @@ EXPORT int GetClassName(void *hWnd, unsigned short *buf, int max)
 
 EXPORT int GetClassNameW(void *hWnd, unsigned short *buf, int max)
     __attribute__((alias("GetClassName")));
-
-EXPORT int GetClassNameA(void *hWnd, char *buf, int max)
-{
-    (void)hWnd;
-    if (buf && max > 0)
-        buf[0] = 0;
-    return 0;
-}
 
 EXPORT void *GetForegroundWindow(void)
 {
