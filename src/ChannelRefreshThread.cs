@@ -24,11 +24,10 @@ namespace pcmp
 
             threadRefreshChannels.Priority = ThreadPriority.BelowNormal;
 
-            threadRefreshChannels.Start(yparray);
-
-            // Set only after Start, so a caller may briefly see false while the worker already
-            // runs.
+            // Set before Start, so a worker that finishes at once is not followed by a stale true.
             IsBusy = true;
+
+            threadRefreshChannels.Start(yparray);
 		}
 
         private static void ThreadProc(object obj)

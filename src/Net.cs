@@ -77,6 +77,8 @@ namespace pcmp
                     // in format from success codes.
                     httpStatus.StatusCode = ((int)((HttpWebResponse)e.Response).StatusCode).ToString()+ ((HttpWebResponse)e.Response).StatusCode.ToString();
                     httpStatus.StatusDesc = ((HttpWebResponse)e.Response).StatusDescription;
+                    // The error response holds its connection until it is closed.
+                    e.Response.Close();
                 }
                 else
                 {

@@ -44,9 +44,14 @@ namespace pcmp.Tests
             return ys.PCRawLastUpdate != last;
         }
 
+        static object Call(string method, YpSetting ys)
+        {
+            return typeof(YpSetting).Assembly.GetType("pcmp.PCRaw").GetMethod(method).Invoke(null, new object[] { ys.PCRawHandle });
+        }
+
         static void Close(YpSetting ys)
         {
-            typeof(YpSetting).Assembly.GetType("pcmp.PCRaw").GetMethod("PCRawClose").Invoke(null, new object[] { ys.PCRawHandle });
+            Call("PCRawClose", ys);
         }
 
         [Fact]
@@ -70,6 +75,12 @@ namespace pcmp.Tests
                 Assert.Equal("Http,index.txt", Names(ys));
                 Assert.False(ys.GetFromPCRaw);
                 Assert.Equal(3, yp.Requests);
+                // ストリームに新しいものが無ければ、PCRawだけの更新は一覧をそのまま残す
+                ys.Source = IndexTextSource.PCRaw;
+                Setting.YpSettingTests.Fetch(ys);
+                Assert.Equal("Http,index.txt", Names(ys));
+                Assert.Empty(ys.Disconnected);
+                ys.Source = IndexTextSource.Both;
 
                 uint last = ys.PCRawLastUpdate;
                 relay.Text = L("index.txt") + L("New");
@@ -97,7 +108,11 @@ namespace pcmp.Tests
                 relay.Text = L("index.txt") + L("New");
                 Assert.True(Wait(ys.CheckIndexTextStream));
 
+                // エラーのハンドルは閉じて作り直し、閉じたハンドルからは読まない
                 relay.Text = null;
+                Assert.True(Wait(() => (int)Call("PCRawGetLastError", ys) < 0));
+                Setting.YpSettingTests.Fetch(ys);
+                Assert.NotEqual(IntPtr.Zero, ys.PCRawHandle);
                 IntPtr handle = ys.PCRawHandle;
                 Assert.True(Wait(() => !ys.CheckIndexTextStream() && ys.PCRawLastUpdate == 0));
                 Assert.NotEqual(handle, ys.PCRawHandle);

@@ -954,10 +954,14 @@ namespace pcmp.Forms
 
         public void SaveColumnSetting()
         {
+            // 非表示の列は一覧から除かれているので、設定の方で飛ばす
+            int index = 0;
             for (int i = 0; i < listViewChannels.Columns.Count; i++)
             {
-                Settings.ApplicationSetting.Columns[i].DisplayIndex = listViewChannels.Columns[i].DisplayIndex;
-                Settings.ApplicationSetting.Columns[i].Width = listViewChannels.Columns[i].Width;
+                while (!Settings.ApplicationSetting.Columns[index].Visible) index++;
+                Settings.ApplicationSetting.Columns[index].DisplayIndex = listViewChannels.Columns[i].DisplayIndex;
+                Settings.ApplicationSetting.Columns[index].Width = listViewChannels.Columns[i].Width;
+                index++;
             }
             Settings.ApplicationSetting.Save();
         }

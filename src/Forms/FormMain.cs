@@ -185,6 +185,9 @@ namespace pcmp.Forms
                 case Win32.WM_QUERYENDSESSION:
                     ShutdownFlag = true;
 
+                    // A query repeated after another program cancelled the session end finds the
+                    // timer already gone.
+                    if (checkMessageQueueTimer == null) break;
                     // Infinite due time stops the timer before it is disposed.
                     checkMessageQueueTimer.Change(System.Threading.Timeout.Infinite, 0);
                     checkMessageQueueTimer.Dispose();
@@ -815,7 +818,7 @@ namespace pcmp.Forms
             ShowStatusMessage(string.Format("更新完了({0})", DateTime.Now.ToLongTimeString()));
 
             // 更新で積まれた通知を表示するため、止まっているチェックタイマーを再開する
-            checkMessageQueueTimer.Change(0, 500);
+            if (checkMessageQueueTimer != null) checkMessageQueueTimer.Change(0, 500);
 
             if (Setting.Settings.GeneralSetting.ShowYpBalloon)
             {

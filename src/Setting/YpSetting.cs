@@ -133,7 +133,10 @@ namespace pcmp.Setting
             {
                 // With Source Both, a non-empty stream result makes the HTTP branch below skip the
                 // web request.
-                IndexTxt = GetIndexTextFromStream();
+                string streamText = GetIndexTextFromStream();
+                // PCRawのみでストリームに更新が無ければ、前回のテキストと一覧をそのまま残す
+                if (Source == IndexTextSource.PCRaw && string.IsNullOrEmpty(streamText)) return;
+                IndexTxt = streamText;
                 status.StatusCode = "none";
                 status.StatusDesc = "none";
             }
@@ -164,7 +167,7 @@ namespace pcmp.Setting
                 Source == IndexTextSource.Http)
             {
                 // The error channel is only raised when HTTP is a source; stream-only mode with
-                // empty text falls through and parses zero lines.
+                // empty text has already returned above.
                 if (string.IsNullOrEmpty(IndexTxt))
                 {
                     Trace.WriteLine(string.Format("YP取得エラー({0}:{1}-{2})",
@@ -269,24 +272,24 @@ namespace pcmp.Setting
                 // Playing
                 if (!string.IsNullOrEmpty(values[10]) || !string.IsNullOrEmpty(values[11]) || !string.IsNullOrEmpty(values[12]))
                 {
-                    // values[13] is appended only when one of 10–12 was present; the prefix is
-                    // already set, so every later part gets " - " before it.
+                    // values[13] is appended only when one of 10–12 was present; " - " goes only
+                    // between parts, not right after the prefix.
                     ch.Playing = "Playing:";
                     if (!string.IsNullOrEmpty(values[10]))
                         ch.Playing += values[10];
                     if (!string.IsNullOrEmpty(values[11]))
                     {
-                        if (!string.IsNullOrEmpty(ch.Playing)) ch.Playing += " - ";
+                        if (ch.Playing != "Playing:") ch.Playing += " - ";
                         ch.Playing += values[11];
                     }
                     if (!string.IsNullOrEmpty(values[12]))
                     {
-                        if (!string.IsNullOrEmpty(ch.Playing)) ch.Playing += " - ";
+                        if (ch.Playing != "Playing:") ch.Playing += " - ";
                         ch.Playing += values[12];
                     }
                     if (!string.IsNullOrEmpty(values[13]))
                     {
-                        if (!string.IsNullOrEmpty(ch.Playing)) ch.Playing += " - ";
+                        if (ch.Playing != "Playing:") ch.Playing += " - ";
                         ch.Playing += values[13];
                     }
                 }
@@ -335,9 +338,9 @@ namespace pcmp.Setting
                     int cast1 = 0;
                     int cast2 = 0;
                     int.TryParse(cast[0], out cast1);
-                    // A value with no ':' makes cast[1] throw IndexOutOfRangeException; TryParse
-                    // only guards against non-numeric parts.
-                    int.TryParse(cast[1], out cast2);
+                    // A value with no ':' leaves the second part 0; TryParse guards against
+                    // non-numeric parts.
+                    if (cast.Length > 1) int.TryParse(cast[1], out cast2);
                     ch.Time = new CastTime(cast1, cast2);
                 }
 
@@ -520,6 +523,8 @@ namespace pcmp.Setting
                     Trace.WriteLine(string.Format("PCRawハンドルをクローズします({0})", YpName));
                     PCRaw.PCRawClose(PCRawHandle);
                     PCRawHandle = IntPtr.Zero;
+                    // Reset so the closed handle is not read below; a new one is created instead.
+                    PCRawLastUpdate = 0;
                 }
                 else
                 {

@@ -28,7 +28,7 @@ namespace pcmp.Tests.Forms
         {
             form.Close();
             TestConfig.DoEvents();
-            TestConfig.GetField<System.Threading.Timer>(form, "checkMessageQueueTimer").Dispose();
+            TestConfig.GetField<System.Threading.Timer>(form, "checkMessageQueueTimer")?.Dispose();
         }
 
         private static void Refresh(FormMain form)
@@ -62,15 +62,25 @@ namespace pcmp.Tests.Forms
             Assert.Equal(4, list.Pane.Contents.Count);
             FormChannelInfo info = TestConfig.GetField<FormChannelInfo>(form, "formChannelInfo");
             Assert.Equal(DockState.DockBottom, info.DockState);
+            // YPが無くても更新はまた押せる
+            Refresh(form);
 
             info.DockState = DockState.DockRight;
             form.Size = new Size(700, 500);
             Close(form);
+            ApplicationSetting app = ApplicationSetting.Load();
+            app.Columns[0].Visible = false;
+            app.Save();
 
             form = Open();
             Assert.Equal(DockState.DockRight, TestConfig.GetField<FormChannelInfo>(form, "formChannelInfo").DockState);
             Assert.Equal(new Size(700, 500), form.Size);
+            // 非表示の列があっても、幅はその列の設定に保存する
+            ListView view = TestConfig.GetField<ListView>(TestConfig.GetField<FormChannelList>(form, "formChannelList"), "listViewChannels");
+            Assert.Equal(app.Columns[1].DisplayText, view.Columns[0].Text);
+            view.Columns[0].Width = 123;
             Close(form);
+            Assert.Equal(123, ApplicationSetting.Load().Columns[1].Width);
         }
 
         [Fact]
@@ -105,6 +115,12 @@ namespace pcmp.Tests.Forms
                 // 新着の通知は更新完了で再開したタイマーが取り出す
                 Assert.Equal("C", Settings.YpSettings[0].Channels.Single(c => c.Diff == ChannelDiff.New).ChannelName);
                 Assert.Empty(FormMain.MessageManager.Queue);
+
+                // 取り消されたセッション終了の問い合わせがもう一度来ても、その後の更新でも落ちない
+                for (int i = 0; i < 2; i++)
+                    TestConfig.Raise(form, "WndProc", Message.Create(form.Handle, 0x0011, IntPtr.Zero, IntPtr.Zero));
+                Settings.YpSettings[0].LastHttpAccess = new DateTime(0);
+                Refresh(form);
                 Close(form);
             }
         }

@@ -35,7 +35,7 @@ namespace pcmp.Tests.Setting
         [Fact]
         public void GetIndexTextParsesEveryField()
         {
-            using (IndexServer server = new IndexServer(Line("東京", "AAAA") + "broken<>line\n" + Line("直接", "BBBB").Replace("<>0\n", "<>1\n")))
+            using (IndexServer server = new IndexServer(Line("東京", "AAAA") + "broken<>line\n" + Line("直接", "BBBB").Replace("<>0\n", "<>1\n").Replace("<>1:05<>", "<>5<>")))
             {
                 YpSetting yp = NewYp(server.Url);
                 Fetch(yp);
@@ -51,6 +51,7 @@ namespace pcmp.Tests.Setting
                 Assert.Equal("1/2", ch.Status.ToString());
                 Assert.Equal(500, ch.BitRate.Bit);
                 Assert.Equal("1:05", ch.Time.ToString());
+                Assert.Equal("5:00", yp.Channels[1].Time.ToString());
                 Assert.Equal(server.Url + "chat.php?cn=key", ch.ChatUrl);
                 Assert.Equal("200", yp.LastHttpStatus.StatusCode);
                 Assert.Equal(3, yp.ChannelCount);

@@ -20,7 +20,8 @@ namespace pcmp.Forms.Controls
             if (this.Items.Count == 0) return;
 
             // 背景描画
-            e.Graphics.FillRectangle(new SolidBrush(this.BackColor), e.Bounds);
+            using (SolidBrush backBrush = new SolidBrush(this.BackColor))
+                e.Graphics.FillRectangle(backBrush, e.Bounds);
 
             // テキスト描画領域
             Rectangle textBounds = new Rectangle(e.Bounds.X + 5, e.Bounds.Y + 5, e.Bounds.Width - 5, e.Bounds.Height - 5);
