@@ -307,13 +307,13 @@ namespace pcmp.Forms
             {
                 ToolStripMenuItem item = new ToolStripMenuItem(tool.Name);
                 item.Tag = tool;
-                item.Click += new EventHandler(menu_Click);
+                item.Click += new EventHandler(toolMenuItem_Click);
                 toolMenuItems.Add(item);
             }
             contextMenuStrip1.Items.AddRange(toolMenuItems.ToArray());
         }
 
-        private void menu_Click(object sender, EventArgs e)
+        private void toolMenuItem_Click(object sender, EventArgs e)
         {
             if (listViewChannels.SelectedItems.Count == 0) return;
             ToolSetting setting = (ToolSetting)((ToolStripMenuItem)sender).Tag;
@@ -324,8 +324,7 @@ namespace pcmp.Forms
             }
 
             Channel channel = listViewChannels.SelectedItems[0].Tag as Channel;
-            string argument = setting.Argument;
-            argument = Common.ReplaceTag(argument, channel);
+            string argument = Common.ReplaceTag(setting.Argument, channel);
 
             if (argument.Contains("<stream_audio />"))
             {
@@ -450,24 +449,24 @@ namespace pcmp.Forms
 
         private void InitializeListView()
         {
-            int font = 13;
+            int rowHeight = 13;
             if (Settings.YpSettings != null)
             {
                 foreach(YpSetting setting in Settings.YpSettings)
                 {
-                    if (font < setting.Font.Height * 1.5)
-                        font = (int)(setting.Font.Height * 1.5);
+                    if (rowHeight < setting.Font.Height * 1.5)
+                        rowHeight = (int)(setting.Font.Height * 1.5);
                 }
             }
             if (Settings.FavSettings != null)
             {
                 foreach (FavSetting setting in Settings.FavSettings)
                 {
-                    if (font < setting.Font.Height * 1.5)
-                        font = (int)(setting.Font.Height * 1.5);
+                    if (rowHeight < setting.Font.Height * 1.5)
+                        rowHeight = (int)(setting.Font.Height * 1.5);
                 }
             }
-            imageList1.ImageSize = new Size(1, font);
+            imageList1.ImageSize = new Size(1, rowHeight);
 
             //ソート設定
             try
@@ -512,8 +511,7 @@ namespace pcmp.Forms
                                     Status state = channel.Status;
                                     if (state.Listener > 0) listener += state.Listener;
                                     if (state.Relay > 0) relay += state.Relay;
-                                    ListViewItem item = CreateListViewItem(channel);
-                                    items.Add(item);
+                                    items.Add(CreateListViewItem(channel));
                                 }
                             }
                             catch (InvalidOperationException)
@@ -530,8 +528,7 @@ namespace pcmp.Forms
                             Status state = PlayHistoryChannelList[history].Status;
                             if (state.Listener > 0) listener += state.Listener;
                             if (state.Relay > 0) relay += state.Relay;
-                            ListViewItem item = CreateListViewItem(PlayHistoryChannelList[history]);
-                            items.Add(item);
+                            items.Add(CreateListViewItem(PlayHistoryChannelList[history]));
                         }
                         break;
                     case (int)TabChannelType.All:
@@ -554,8 +551,7 @@ namespace pcmp.Forms
                                         Status state = channel.Status;
                                         if (state.Listener > 0) listener += state.Listener;
                                         if (state.Relay > 0) relay += state.Relay;
-                                        ListViewItem item = CreateListViewItem(channel);
-                                        items.Add(item);
+                                        items.Add(CreateListViewItem(channel));
                                     }
                                 }
                             }
@@ -601,13 +597,13 @@ namespace pcmp.Forms
             try
             {
                 Regex regex = new Regex(str, RegexOptions.IgnoreCase);
-                string table;
+                string searchText;
                 foreach (YpSetting ypSetting in Settings.YpSettings)
                 {
                     foreach (Channel channel in ypSetting.Channels)
                     {
-                        table = channel.ChannelName + channel.Detail + channel.Comment;
-                        if (regex.IsMatch(table))
+                        searchText = channel.ChannelName + channel.Detail + channel.Comment;
+                        if (regex.IsMatch(searchText))
                         {
                             ch++;
                             if (channel.Status.Listener > 0) listener += channel.Status.Listener;
@@ -631,13 +627,13 @@ namespace pcmp.Forms
             try
             {
                 Regex regex = new Regex(str, RegexOptions.IgnoreCase);
-                string table;
+                string searchText;
                 foreach (YpSetting ypSetting in Settings.YpSettings)
                 {
                     foreach (Channel channel in ypSetting.Channels)
                     {
-                        table = channel.ChannelName + channel.Detail + channel.Comment;
-                        if (regex.IsMatch(table))
+                        searchText = channel.ChannelName + channel.Detail + channel.Comment;
+                        if (regex.IsMatch(searchText))
                         {
                             ch++;
                             if (channel.Status.Listener > 0) listener += channel.Status.Listener;
@@ -687,8 +683,7 @@ namespace pcmp.Forms
                                 Status state = channel.Status;
                                 if (state.Listener > 0) listener += state.Listener;
                                 if (state.Relay > 0) relay += state.Relay;
-                                ListViewItem item = CreateListViewItem(channel);
-                                items.Add(item);
+                                items.Add(CreateListViewItem(channel));
                             }
                         }
                         catch (InvalidOperationException)
@@ -709,8 +704,7 @@ namespace pcmp.Forms
                         Status state = PlayHistoryChannelList[history].Status;
                         if (state.Listener > 0) listener += state.Listener;
                         if (state.Relay > 0) relay += state.Relay;
-                        ListViewItem item = CreateListViewItem(PlayHistoryChannelList[history]);
-                        items.Add(item);
+                        items.Add(CreateListViewItem(PlayHistoryChannelList[history]));
                     }
                     break;
                 case (int)TabChannelType.All:
@@ -737,8 +731,7 @@ namespace pcmp.Forms
                                     Status state = channel.Status;
                                     if (state.Listener > 0) listener += state.Listener;
                                     if (state.Relay > 0) relay += state.Relay;
-                                    ListViewItem item = CreateListViewItem(channel);
-                                    items.Add(item);
+                                    items.Add(CreateListViewItem(channel));
                                 }
                             }
                         }
@@ -851,8 +844,7 @@ namespace pcmp.Forms
         private void listViewChannels_DoubleClick(object sender, EventArgs e)
         {
             if (listViewChannels.SelectedItems.Count == 0) return;
-            ListViewItem selectedItem = listViewChannels.SelectedItems[0];
-            PlayChannel(selectedItem.Tag as Channel);
+            PlayChannel(listViewChannels.SelectedItems[0].Tag as Channel);
         }
 
         public void PlayChannel(Channel channel)
@@ -921,7 +913,7 @@ namespace pcmp.Forms
 
         public void GetAudioStreamUrl(IAsyncResult ar)
         {
-            string namaji = string.Empty;
+            string audioUrl = string.Empty;
             RequestState reqState = ar.AsyncState as RequestState;
             if (reqState == null) return;
 
@@ -931,13 +923,13 @@ namespace pcmp.Forms
                 using (HttpWebResponse response = (HttpWebResponse)req.EndGetResponse(ar))
                 using (StreamReader sr = new StreamReader(response.GetResponseStream(), System.Text.Encoding.GetEncoding(932)))
                 {
-                    namaji = sr.ReadLine();
+                    audioUrl = sr.ReadLine();
                 }
             }
             catch
             {
             }
-            string argument = reqState.argument.Replace("<stream_audio />", QuoteArgument(namaji));
+            string argument = reqState.argument.Replace("<stream_audio />", QuoteArgument(audioUrl));
             Common.StartProcess(reqState.path, argument);
         }
 
@@ -968,11 +960,11 @@ namespace pcmp.Forms
 
         public void SearchChannel(string str)
         {
-            string tempstr;
+            string tabSearchText;
             foreach (YaTabPage page in yaTabControl1.Controls)
             {
-                tempstr = page.Tag as string;
-                if (tempstr != null && tempstr == str)
+                tabSearchText = page.Tag as string;
+                if (tabSearchText != null && tabSearchText == str)
                 {
                     yaTabControl1.SelectedTab = page;
                     return;

@@ -198,9 +198,7 @@ namespace pcmp.Forms
                 case Win32.WM_COPYDATA:
                     {
                         Win32.COPYDATASTRUCT cds = (Win32.COPYDATASTRUCT)m.GetLParam(typeof(Win32.COPYDATASTRUCT));
-                        string data = cds.lpData;
-
-                        ProcessCommand(data);
+                        ProcessCommand(cds.lpData);
                         break;
                     }
                 default:
@@ -236,13 +234,13 @@ namespace pcmp.Forms
             // Windows usually refuses to let a background thread take focus. Joining this thread's
             // input to the foreground window's thread lets Activate bring the window to the front.
             // The join is undone right after.
-            int gPID = Win32.GetWindowThreadProcessId(Win32.GetForegroundWindow(), IntPtr.Zero);
-            int tPID = Win32.GetCurrentThreadId();
+            int foregroundThreadId = Win32.GetWindowThreadProcessId(Win32.GetForegroundWindow(), IntPtr.Zero);
+            int currentThreadId = Win32.GetCurrentThreadId();
             // The attach is released after Activate so the two threads do not keep sharing input
             // state.
-            Win32.AttachThreadInput(tPID, gPID, true);
+            Win32.AttachThreadInput(currentThreadId, foregroundThreadId, true);
             Activate();
-            Win32.AttachThreadInput(tPID, gPID, false);
+            Win32.AttachThreadInput(currentThreadId, foregroundThreadId, false);
 
         }
 
@@ -262,8 +260,7 @@ namespace pcmp.Forms
             }
             else
             {
-                ListViewItem lvi = lv.SelectedItems[0];
-                formChannelInfo.ShowChannelInfo(lvi);
+                formChannelInfo.ShowChannelInfo(lv.SelectedItems[0]);
                 
                 toolStripButtonPlayChannel.Enabled = true;
                 toolStripButtonAddFav.Enabled = true;
@@ -342,8 +339,7 @@ namespace pcmp.Forms
             switch (toolSetting.Type)
             {
                 case ToolType.exe:
-                    string arg = toolSetting.Argument;
-                    arg = Common.ReplaceTag(arg, ch);
+                    string arg = Common.ReplaceTag(toolSetting.Argument, ch);
 
                     // The <stream_audio /> tag can only be filled after the stream URL is fetched.
                     // The request runs asynchronously and the process starts in GetAudioStreamUrl.
@@ -538,7 +534,7 @@ namespace pcmp.Forms
 
             
             ProcessPriorityClass ppc;
-            switch ((Int32)Setting.Settings.GeneralSetting.ProcessPriority)
+            switch (Setting.Settings.GeneralSetting.ProcessPriority)
             {
                 case 0:
                     ppc = ProcessPriorityClass.High;
@@ -560,8 +556,7 @@ namespace pcmp.Forms
                     break;
 
             }
-            Process p = Process.GetCurrentProcess();
-            p.PriorityClass = ppc;
+            Process.GetCurrentProcess().PriorityClass = ppc;
         }
         /// <summary>
         /// Builds the Refresh drop-down with one entry per YP. Each entry has sub-items for HTTP
@@ -646,8 +641,7 @@ namespace pcmp.Forms
                     subItem2.Click += new EventHandler(item_pcraw_Click);
                     item.DropDownItems.Add(subItem2);
 
-                    ToolStripSeparator ss2 = new ToolStripSeparator();
-                    item.DropDownItems.Add(ss2);
+                    item.DropDownItems.Add(new ToolStripSeparator());
 
                     ToolStripMenuItem subItem3 = new ToolStripMenuItem();
                     subItem3.Text = "ブラウザで開く";
@@ -656,13 +650,13 @@ namespace pcmp.Forms
 
                     item.DropDownItems.Add(subItem3);
 
-                    ToolStripMenuItem item4 = new ToolStripMenuItem();
-                    item4.Text = "帯域を測定する";
-                    item4.Enabled = Setting.Settings.YpSettings[z].UseBandwidthTool;
-                    item4.Tag = item.Tag;
-                    item4.Click += new EventHandler(item_checkbandwidth_Click);
+                    ToolStripMenuItem subItem4 = new ToolStripMenuItem();
+                    subItem4.Text = "帯域を測定する";
+                    subItem4.Enabled = Setting.Settings.YpSettings[z].UseBandwidthTool;
+                    subItem4.Tag = item.Tag;
+                    subItem4.Click += new EventHandler(item_checkbandwidth_Click);
 
-                    item.DropDownItems.Add(item4);
+                    item.DropDownItems.Add(subItem4);
 
                     items[z] = item;
                 }
@@ -759,7 +753,7 @@ namespace pcmp.Forms
 
             // Collects the names of skipped YPs, each followed by "/". For example, skipped A and
             // B give "A/B/", which is logged as "A/B".
-            string last = string.Empty;
+            string skippedYpNames = string.Empty;
 
             // ただし60秒以内は制限を守る
             List<YpSetting> ypsl = new List<YpSetting>();
@@ -767,7 +761,7 @@ namespace pcmp.Forms
             {
                 if ((DateTime.Now - ys.LastHttpAccess).TotalSeconds < 60)
                 {
-                    if (!ys.HaveIndexTextStream) last = last + ys.YpName + "/";
+                    if (!ys.HaveIndexTextStream) skippedYpNames = skippedYpNames + ys.YpName + "/";
                     else
                     {
                         ys.Source = IndexTextSource.PCRaw;
@@ -780,9 +774,9 @@ namespace pcmp.Forms
                     ypsl.Add(ys);
                 }
             }
-            if ((last.Length) != 0)
+            if ((skippedYpNames.Length) != 0)
             {
-                Trace.WriteLine(last.Remove(last.Length - 1) + "はHTTP60秒制限により更新されません。");
+                Trace.WriteLine(skippedYpNames.Remove(skippedYpNames.Length - 1) + "はHTTP60秒制限により更新されません。");
             }
             else
             {
@@ -843,7 +837,7 @@ namespace pcmp.Forms
         private void ProcessChannels()
         {
             
-            List<Channel> bt = new List<Channel>();
+            List<Channel> newFavorites = new List<Channel>();
             foreach (YpSetting ys in Setting.Settings.YpSettings)
             {
                 foreach (Channel ch in ys.Channels)
@@ -858,7 +852,7 @@ namespace pcmp.Forms
                     {
                             if (ch.MatchStatus == Setting.MatchStatus.Favorite)
                             {
-                                bt.Add(ch);
+                                newFavorites.Add(ch);
                             }
                     }
                     ch.DispStyle.TextColor = ys.TextColor;
@@ -882,7 +876,7 @@ namespace pcmp.Forms
                 } //YPごとのチャンネルループ終了
             }
 
-            formShowFav.ShowFavorites(bt);
+            formShowFav.ShowFavorites(newFavorites);
 
         }
 
@@ -1008,13 +1002,13 @@ namespace pcmp.Forms
             {
                 BalloonMessageItem msg = MessageManager.Queue.Dequeue();
 
-                string text = msg.Title;
+                string title = msg.Title;
 
                 notifyIcon1.BalloonTipText = msg.Text;
 
                 // Messages titled "新着お気に入り" are taken off the queue here but shown nowhere in this
                 // method.
-                if (text != "新着お気に入り")
+                if (title != "新着お気に入り")
                 {
                     // Up to two more queued messages with the same title are merged into this
                     // balloon, for at most three lines per balloon.
@@ -1023,13 +1017,13 @@ namespace pcmp.Forms
                         List<BalloonMessageItem> msgs = new List<BalloonMessageItem>();
                         msgs.Add(msg);
                         if (MessageManager.Queue.Count != 0)
-                            if (MessageManager.Queue.Peek().Title == text)
+                            if (MessageManager.Queue.Peek().Title == title)
                             {
                                 msg = MessageManager.Queue.Dequeue();
                                 notifyIcon1.BalloonTipText += "\n" + msg.Text;
                             }
                         if (MessageManager.Queue.Count != 0)
-                            if (MessageManager.Queue.Peek().Title == text)
+                            if (MessageManager.Queue.Peek().Title == title)
                             {
                                 msg = MessageManager.Queue.Dequeue();
                                 notifyIcon1.BalloonTipText += "\n" + msg.Text;
@@ -1134,24 +1128,24 @@ namespace pcmp.Forms
         private void menuItemTabSetting_Click(object sender, EventArgs e)
         {
             formChannelList.SaveColumnSetting();
-            FormTabSetting frmStab = new FormTabSetting();
-            if (frmStab.ShowDialog() == DialogResult.OK)
+            FormTabSetting frmSetTab = new FormTabSetting();
+            if (frmSetTab.ShowDialog() == DialogResult.OK)
             {
                 ApplySetting();
             }
-            frmStab.Dispose();
+            frmSetTab.Dispose();
         }
 
         private void menuItemShowVersion_Click(object sender, EventArgs e)
         {
             // バージョン情報フォームのインスタンス生成
-            AboutBox frmAbbt = new AboutBox();
+            AboutBox frmAbout = new AboutBox();
 
             //アバウトダイアログをモーダルで表示する
-            frmAbbt.ShowDialog();
+            frmAbout.ShowDialog();
 
             //アバウトダイアログの破棄
-            frmAbbt.Dispose();
+            frmAbout.Dispose();
         }
 
         private void toolStripButtonAutoRef_Click(object sender, EventArgs e)
