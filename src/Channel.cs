@@ -788,16 +788,16 @@ namespace pcmp
 			{
 				// Channels marked NG are hidden from the broadcasting tab even while they are on
 				// air.
-				case 0: // 配信中
+				case (int)Setting.TabChannelType.All: // 配信中
 					if ((this.State & ChannelState.Broadcasting) != ChannelState.Broadcasting || this.MatchStatus == Setting.MatchStatus.NG) return false;
 					break;
-				case 1: // お気に入り
+				case (int)Setting.TabChannelType.Favorite: // お気に入り
 					if (this.MatchStatus != Setting.MatchStatus.Favorite) return false;
 					break;
-				case 4: // 新規チャンネルのみ
+				case (int)Setting.TabChannelType.New: // 新規チャンネルのみ
 					if (this.Diff != ChannelDiff.New) return false;
 					break;
-				case 5: // NG
+				case (int)Setting.TabChannelType.NG: // NG
 					if (this.MatchStatus != Setting.MatchStatus.NG) return false;
 					break;
 			}

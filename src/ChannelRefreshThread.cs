@@ -34,9 +34,7 @@ namespace pcmp
         {
             Setting.YpSetting[] yparray = (Setting.YpSetting[])obj;
 
-            ThreadGetIndexText MyChannel = new ThreadGetIndexText();
-
-            string msg = MyChannel.GetIndexTextResult(yparray);
+            string msg = new ThreadGetIndexText().GetIndexTextResult(yparray);
 
             IsBusy = false;
 

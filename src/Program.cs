@@ -67,7 +67,7 @@ namespace pcmp
             System.Diagnostics.Process curProc = System.Diagnostics.Process.GetCurrentProcess();
             System.Diagnostics.Process[] allProcs = System.Diagnostics.Process.GetProcessesByName(curProc.ProcessName);
 
-            int curId = (int)curProc.Id;
+            int curId = curProc.Id;
             int prevId = 0;
             foreach (System.Diagnostics.Process proc in allProcs)
             {

@@ -59,7 +59,7 @@ namespace pcmp
 
     #endregion
 
-    #region EvnumWindowsProc
+    #region EnumWindowsProc
 
     // プロセス状況取得用
     internal delegate bool EnumWindowsProcDelegate( IntPtr hWnd , int lParam );
