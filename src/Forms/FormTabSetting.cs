@@ -388,8 +388,8 @@ namespace pcmp.Forms
 
 		private void comboBoxChannelType_SelectedIndexChanged(object sender, EventArgs e)
 		{
-			// Items 2 and 3 of comboBoxChannelType disable the YP list.
-			if (comboBoxChannelType.SelectedIndex == 2 || comboBoxChannelType.SelectedIndex == 3)
+			// 放送終了 and 履歴 disable the YP list.
+			if (comboBoxChannelType.SelectedIndex == (int)TabChannelType.Disconnected || comboBoxChannelType.SelectedIndex == (int)TabChannelType.PlayHistory)
 			{
 				listViewSelectYP.Enabled = false;
 			}

@@ -61,8 +61,7 @@ namespace pcmp.Setting {
 		}
 
 		public void Save() {
-			// The file name has no directory, so it resolves against the process's current
-			// directory.
+			// The file name has no directory, so it is saved under StartupPath\Config.
 			Serializer.Serialize(fileName, this, true);
 		}
 

@@ -91,8 +91,7 @@ namespace pcmp.Setting
         {
             // Returns null when the file is missing or unreadable, or holds something other than a
             // FavSetting array. Callers must handle null.
-            FavSetting[] conf = Serializer.Deserialize( fileName , typeof( FavSetting[] ) ) as FavSetting[];
-            return conf;
+            return Serializer.Deserialize( fileName , typeof( FavSetting[] ) ) as FavSetting[];
         }
 
         #endregion

@@ -61,8 +61,7 @@ namespace pcmp.Setting
         {
             // Returns null when the file is missing or unreadable, or holds something other than
             // an NGSetting array.
-            NGSetting[] conf = Serializer.Deserialize( fileName , typeof( NGSetting[] ) ) as NGSetting[];
-            return conf;
+            return Serializer.Deserialize( fileName , typeof( NGSetting[] ) ) as NGSetting[];
         }
 
         #endregion

@@ -47,11 +47,11 @@ namespace pcmp.Setting
 		/// <summary>
 		/// プレーヤー設定を保存する
 		/// </summary>
-		/// <param name="favSettingList"></param>
-		public static void Save(PlayerSetting[] favSettingList)
+		/// <param name="target"></param>
+		public static void Save(PlayerSetting[] target)
 		{
 			// Writes the whole list as one file, replacing whatever the file held before.
-			Serializer.Serialize(fileName, favSettingList, true);
+			Serializer.Serialize(fileName, target, true);
 		}
 		
 		/// <summary>
@@ -61,10 +61,7 @@ namespace pcmp.Setting
 		public static PlayerSetting[] Load()
 		{
 			// The as-cast yields null when the stored object is not a PlayerSetting array.
-			PlayerSetting[] player =
-				Serializer.Deserialize(fileName, typeof(PlayerSetting[])) as PlayerSetting[];
-
-			return player;
+			return Serializer.Deserialize(fileName, typeof(PlayerSetting[])) as PlayerSetting[];
 		}
 	}
 	#endregion

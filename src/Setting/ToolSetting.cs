@@ -15,7 +15,7 @@ namespace pcmp.Setting
         public string Name = string.Empty;
         public string Path = string.Empty;
         public string Argument = string.Empty;
-        public int Type = 0;
+        public int Type = ToolType.exe;
 
         public ToolSetting()
         {
@@ -39,8 +39,7 @@ namespace pcmp.Setting
         {
             // If the file cannot be read as a ToolSetting array the cast yields null, so callers
             // must allow for null.
-            ToolSetting[] target = Serializer.Deserialize("Tools.xml", typeof(ToolSetting[])) as ToolSetting[];
-            return target;
+            return Serializer.Deserialize("Tools.xml", typeof(ToolSetting[])) as ToolSetting[];
         }
     }
 }

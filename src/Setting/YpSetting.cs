@@ -98,8 +98,7 @@ namespace pcmp.Setting
 
         public static YpSetting[] Load()
         {
-            YpSetting[] settings = Serializer.Deserialize(fileName, typeof(YpSetting[])) as YpSetting[];
-            return settings;
+            return Serializer.Deserialize(fileName, typeof(YpSetting[])) as YpSetting[];
         }
 
         /// <summary>
@@ -230,16 +229,16 @@ namespace pcmp.Setting
             // 正規表現チェック
             Regex rx = new Regex("^index(_[a-z]+)?\\.txt$");
 
-            string[] channels = IndexTxt.Split(
+            string[] lines = IndexTxt.Split(
                 new string[] { "\n" },
                 StringSplitOptions.RemoveEmptyEntries);
             // Counts every non-empty line, including the ones skipped below for having too few
             // fields.
-            ChannelCount = channels.Length;
+            ChannelCount = lines.Length;
 
-            for (int i = 0; i < channels.Length; i++)
+            for (int i = 0; i < lines.Length; i++)
             {
-                string line = channels[i];
+                string line = lines[i];
                 ch = new Channel();
                 string[] values = line.Split(new string[] { "<>" }, StringSplitOptions.None);
 
@@ -305,7 +304,7 @@ namespace pcmp.Setting
                 if (values[18] == "1")
                     ch.DirectStreamUrl = "http://" + values[2] + "/pls/" + values[1];
 
-                // ContractUrl
+                // ContactUrl
                 ch.ContactUrl = values[3];
 
                 // Status
@@ -335,13 +334,13 @@ namespace pcmp.Setting
                 else
                 {
                     string[] cast = values[15].Split(new char[] { ':' });
-                    int cast1 = 0;
-                    int cast2 = 0;
-                    int.TryParse(cast[0], out cast1);
+                    int hours = 0;
+                    int minutes = 0;
+                    int.TryParse(cast[0], out hours);
                     // A value with no ':' leaves the second part 0; TryParse guards against
                     // non-numeric parts.
-                    if (cast.Length > 1) int.TryParse(cast[1], out cast2);
-                    ch.Time = new CastTime(cast1, cast2);
+                    if (cast.Length > 1) int.TryParse(cast[1], out minutes);
+                    ch.Time = new CastTime(hours, minutes);
                 }
 
                 // Alt
@@ -421,7 +420,7 @@ namespace pcmp.Setting
             // ループで古いリストと比較。チャンネルIDが同じなら同じチャンネルと認識
             foreach (Channel newCh in newChannels)
             {
-                bool isNew = false;
+                bool found = false;
 
                 // 古いリストのループ
                 foreach (Channel oldCh in oldChannels)
@@ -430,7 +429,7 @@ namespace pcmp.Setting
                     // count; with duplicate IDs each new entry pairs with the first old match.
                     if (oldCh.ID == newCh.ID)
                     {
-                        isNew = true;
+                        found = true;
 
                         // 移動
                         if (newCh.No < oldCh.No) newCh.Diff = ChannelDiff.Up;
@@ -446,7 +445,7 @@ namespace pcmp.Setting
                 }
 
                 // 新着
-                if (!isNew)
+                if (!found)
                 {
                     newCh.Diff = ChannelDiff.New;
 
@@ -543,16 +542,16 @@ namespace pcmp.Setting
 
                 // バッファロック
                 PCRaw.PCRawDataLock(PCRawHandle);
-                byte[] array;
+                byte[] data;
                 // 長さ確認
                 int length;
                 try
                 {
                     length = PCRaw.PCRawGetLength(PCRawHandle);
-                    array = new byte[length];
+                    data = new byte[length];
 
                     // 取得
-                    PCRaw.PCRawGetData(PCRawHandle, array, array.Length);
+                    PCRaw.PCRawGetData(PCRawHandle, data, data.Length);
 
                     // LastUpdate取得日
                     LastUpdate = PCRawLastUpdate;
@@ -567,7 +566,7 @@ namespace pcmp.Setting
 
 
                 // The stream payload is always decoded as UTF-8, ignoring the Encoding setting.
-                return System.Text.Encoding.UTF8.GetString(array);
+                return System.Text.Encoding.UTF8.GetString(data);
             }
             else
             {
