@@ -38,14 +38,14 @@ namespace pcmp.Forms
                 // With only HDI_FORMAT in the mask, the read-modify-write touches fmt alone, and
                 // alignment and other format bits are kept.
                 colHdr.mask = HDI_FORMAT;
-                IntPtr prevRes = Win32.SendMessage(hdrHdl, HDM_GETITEMW, prevSortColumnPtr, ref colHdr);
+                Win32.SendMessage(hdrHdl, HDM_GETITEMW, prevSortColumnPtr, ref colHdr);
                 colHdr.fmt &= ~HDF_SORTUP;
                 colHdr.fmt &= ~HDF_SORTDOWN;
-                prevRes = Win32.SendMessage(hdrHdl, HDM_SETITEMW, prevSortColumnPtr, ref colHdr);
+                Win32.SendMessage(hdrHdl, HDM_SETITEMW, prevSortColumnPtr, ref colHdr);
             }
             Win32.HDITEM columnHeader = new Win32.HDITEM();
             columnHeader.mask = HDI_FORMAT;
-            IntPtr res = Win32.SendMessage(hdrHdl, HDM_GETITEMW, newSortColumnPtr, ref columnHeader);
+            Win32.SendMessage(hdrHdl, HDM_GETITEMW, newSortColumnPtr, ref columnHeader);
 
             ListViewItemComparer sorter = this.ListViewItemSorter as ListViewItemComparer;
 
@@ -64,7 +64,7 @@ namespace pcmp.Forms
                 columnHeader.fmt &= ~HDF_SORTUP;
                 columnHeader.fmt |= HDF_SORTDOWN;
             }
-            res = Win32.SendMessage(hdrHdl, HDM_SETITEMW, newSortColumnPtr, ref columnHeader);
+            Win32.SendMessage(hdrHdl, HDM_SETITEMW, newSortColumnPtr, ref columnHeader);
             // Remembered so the next call can clear this column's arrow.
             this.previousSortColumn = newSortColumn;
         }

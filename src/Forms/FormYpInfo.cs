@@ -48,13 +48,13 @@ namespace pcmp.Forms
             foreach (YpSetting ys in Settings.YpSettings)
             {
                 TabPage page = new TabPage(ys.YpName);
-                TextBox text = new TextBox();
-                text.Multiline = true;
-                text.ReadOnly = true;
-                text.Dock = DockStyle.Fill;
-                text.ScrollBars = ScrollBars.Vertical;
-                text.Text = GetDisplayText(ys);
-                page.Controls.Add(text);
+                TextBox textBox = new TextBox();
+                textBox.Multiline = true;
+                textBox.ReadOnly = true;
+                textBox.Dock = DockStyle.Fill;
+                textBox.ScrollBars = ScrollBars.Vertical;
+                textBox.Text = GetDisplayText(ys);
+                page.Controls.Add(textBox);
                 tabControl.TabPages.Add(page);
             }
         }

@@ -29,10 +29,10 @@ namespace pcmp.Forms.Controls
             if ((e.State & DrawItemState.Selected) == DrawItemState.Selected)
             {
                 // 選択された項目は明示
-                Color foreColor = Color.FromArgb(32, this.ForeColor.R, this.ForeColor.G, this.ForeColor.B);
+                Color highlightColor = Color.FromArgb(32, this.ForeColor.R, this.ForeColor.G, this.ForeColor.B);
 
                 using (Font font = new Font(e.Font, FontStyle.Bold))
-                using (SolidBrush fontBrush = new SolidBrush(foreColor))
+                using (SolidBrush highlightBrush = new SolidBrush(highlightColor))
                 using (Pen pen = new Pen(this.ForeColor))
                 {
                     // The text is drawn first so that the alpha-32 fill laid over it tints it
@@ -41,10 +41,10 @@ namespace pcmp.Forms.Controls
 
                     // Inset so the outline, which DrawRectangle draws one pixel past the width and
                     // height, stays inside the item bounds.
-                    Rectangle gipBounds = new Rectangle(e.Bounds.X + 1, e.Bounds.Y + 1, e.Bounds.Width - 3, e.Bounds.Height - 2);
+                    Rectangle highlightBounds = new Rectangle(e.Bounds.X + 1, e.Bounds.Y + 1, e.Bounds.Width - 3, e.Bounds.Height - 2);
 
-                    e.Graphics.FillRectangle(fontBrush, gipBounds);
-                    e.Graphics.DrawRectangle(pen, gipBounds);
+                    e.Graphics.FillRectangle(highlightBrush, highlightBounds);
+                    e.Graphics.DrawRectangle(pen, highlightBounds);
                 }
             }
             else
